@@ -346,7 +346,7 @@ public class Playerselcetion : MonoBehaviour {
 
 		if (moveIndx == 1) {
 		
-			if (PlayerPrefs.GetInt ("TotalMoney") >= 1000) {
+			if (PlayerPrefs.GetInt ("TotalMoney") >= 3500) {
 
 				// Tiger 02 ------
 
@@ -367,7 +367,7 @@ public class Playerselcetion : MonoBehaviour {
 
 		if (moveIndx == 2) {
 
-			if (PlayerPrefs.GetInt ("TotalMoney") >= 2000) {
+			if (PlayerPrefs.GetInt ("TotalMoney") >= 4000) {
 
 				// Tiger 03 -----
 
@@ -385,7 +385,7 @@ public class Playerselcetion : MonoBehaviour {
 
 		if (moveIndx == 3) {
 
-			if (PlayerPrefs.GetInt ("TotalMoney") >= 3000) {
+			if (PlayerPrefs.GetInt ("TotalMoney") >= 4500) {
 
 				// Tiger 04 -----
 

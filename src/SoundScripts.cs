@@ -66,11 +66,17 @@ public class SoundScripts : MonoBehaviour
 
     public void MuteBGSounds()
     {
+        BGLEvEl.mute = true;
+        BgMainToplay.mute = true;
+        Bgplayarea.mute = true;
     }
 
 
     public void UnMuteBGSounds()
     {
+        BGLEvEl.mute = false;
+        BgMainToplay.mute = false;
+        Bgplayarea.mute = false;
     }
 
 
