@@ -45,10 +45,10 @@ public static class Program
 				Show (Find (words [1]));
 			else
 				throw new ArgumentException ("unknown command, use click Type.Method [argument], wait SECONDS or show NAME");
-		} catch (Exception e) when (!(e is TargetInvocationException)) {
-			Engine.Print ("can't: " + e.Message);
 		} catch (TargetInvocationException e) {
 			Engine.Error (e.InnerException, words [1]);
+		} catch (Exception e) {
+			Engine.Print ("can't: " + e.Message);
 		}
 	}
 

@@ -87,7 +87,7 @@ namespace UnityEngine
 		static void Call(MonoBehaviour b, string method)
 		{
 			var m = b.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			if (m == null || (b.destroyed || !b.gameObject.activeInHierarchy)) return;
+			if (m == null || !b.Runs) return;
 			try { m.Invoke(b, null); }
 			catch (TargetInvocationException e) { Error(e.InnerException, b.GetType().Name + "." + method); }
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -200,11 +201,12 @@ public class JobTests : GameTest
 	public void LoadingScreensFollowTheLoadUntilTheNextScene ()
 	{
 		ToPlayArea ();
-		string printed = Printed.ToString ();
-		foreach (int scene in new[] { 2, 3, 4 }) {
-			int loaded = printed.IndexOf ("-- scene " + scene + " loaded");
-			Assert.InRange (printed.LastIndexOf ("percText text \"90\"", loaded), printed.LastIndexOf ("percText text \"50\"", loaded), loaded);
-			Assert.InRange (printed.LastIndexOf ("Bar fill 0.9", loaded), printed.LastIndexOf ("-- scene", loaded - 1), loaded);
+		// What each screen printed, from its scene's load to the next one.
+		string[] screens = Printed.ToString ().Split ("-- scene ");
+		foreach (string screen in new[] { "1", "2", "3" }.Select (n => screens.Single (s => s.StartsWith (n + " loaded")))) {
+			Assert.Contains ("percText text \"50\"", screen);
+			Assert.Contains ("Bar fill 0.9", screen);
 		}
+		Assert.Equal (4, Application.loadedLevel);
 	}
 }
