@@ -15,8 +15,8 @@ namespace UnityEngine.SocialPlatforms.GameCenter { }
 namespace UnityEngine
 {
 	/// <summary>
-	/// The part of the engine that Unity does from the scenes: the registered scene builders, the
-	/// live objects and the frame loop. The example and the tests drive it.
+	/// What Unity itself does around the scripts: the scene builders registered for each build
+	/// index, the live objects and the frame loop. The example and the tests drive it.
 	/// </summary>
 	public static class Engine
 	{
@@ -114,7 +114,6 @@ namespace UnityEngine
 		{
 			foreach (var o in go.transform.Tree()) o.destroyed = true;
 			go.transform.parent = null;
-			roots.Remove(go);
 		}
 
 		/// <summary>The first live object of that name, hidden or shown, or null.</summary>
