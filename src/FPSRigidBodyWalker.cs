@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The tiger's movement in the play area; Redimg is the red warning image that a refill hides.
+/// The tiger's walker in the play area; Redimg is its red warning image, which a refill hides.
 /// </summary>
 public class FPSRigidBodyWalker : MonoBehaviour
 {
