@@ -34,14 +34,14 @@ public class MainSceneController : MonoBehaviour
     {
 
         SoundScripts.Instance.PlaySounds(SoundScripts.Instance.BtnSound);
-        Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
+        Application.OpenURL(GlobalData.MoreGame);
 
     }
 
     public void OnRate()
     {
         SoundScripts.Instance.PlaySounds(SoundScripts.Instance.BtnSound);
-        Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.wildtigersurvival");
+        Application.OpenURL(GlobalData.RateGame);
     }
 
 
