@@ -9,7 +9,6 @@ public class FillArea : MonoBehaviour
     public Image progress;
 
 	#endregion
-    float HelthValTemp = 200;
 	#region MonoBehaviour
 
 	void Start () 
@@ -21,9 +20,7 @@ public class FillArea : MonoBehaviour
     {
 
         // Health 200 gives a full bar; e.g. 100 gives 100 / 100 / 2 = 0.5.
-        HelthValTemp = (GlobalData.Helth) / 100f / 2f;
-
-        progress.fillAmount = (float)HelthValTemp;
+        progress.fillAmount = GlobalData.Helth / 100f / 2f;
 
 	}
 	#endregion

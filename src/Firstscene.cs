@@ -239,7 +239,7 @@ public class Firstscene : MonoBehaviour
 		Clocsehand.SetActive(false);
 		// Keeps this object and its canvases alive across every later LoadLevel, so Instance stays
 		// valid after scene changes.
-		UnityEngine.Object.DontDestroyOnLoad(base.gameObject);
+		DontDestroyOnLoad(gameObject);
 		ObjectiveeeeeBtn.SetActive(false);
 		Instance = this;
 		FS_ScreenStrVal = "1FirstScene";
@@ -769,7 +769,7 @@ public class Firstscene : MonoBehaviour
 				}
 				FPSPlayer.Instance.hitPoints = (int)CurrVal;
 				// Converts hit points to the 0–1 bar fraction, e.g. 150 becomes 0.75.
-				FPSPlayer.Instance.Health_val = (float)FPSPlayer.Instance.hitPoints / 200f;
+				FPSPlayer.Instance.Health_val = FPSPlayer.Instance.hitPoints / 200f;
 				HealthUpdateFunc(FPSPlayer.Instance.Health_val);
 				SoundScripts.Instance.PlaySounds(SoundScripts.Instance.IncBarVAlSound);
 				yield return null;
@@ -785,7 +785,7 @@ public class Firstscene : MonoBehaviour
 					CurrVal = IncressVal;
 				}
 				FPSPlayer.Instance.hitPoints = (int)CurrVal;
-				FPSPlayer.Instance.Health_val = (float)FPSPlayer.Instance.hitPoints / 200f;
+				FPSPlayer.Instance.Health_val = FPSPlayer.Instance.hitPoints / 200f;
 				HealthUpdateFunc(FPSPlayer.Instance.Health_val);
 				yield return null;
 			}

@@ -157,7 +157,7 @@ public class Playerselcetion : MonoBehaviour {
 
 			// ---------------------
 
-			Price.text = (Price02).ToString ();
+			Price.text = Price02;
 
 			StrenthProcess.fillAmount = 0.4f;
 			PowerProcess.fillAmount = 0.6f;
@@ -191,7 +191,7 @@ public class Playerselcetion : MonoBehaviour {
 
 			// ---------------------
 
-			Price.text = (Price03).ToString ();
+			Price.text = Price03;
 
 			var TargetPos3 = Cube3.transform.position + offset;
 			if (smooth) {
@@ -204,7 +204,7 @@ public class Playerselcetion : MonoBehaviour {
 
 		if (moveIndx == 3) {
 		
-			Price.text = (Price04).ToString ();
+			Price.text = Price04;
 
 			// Next is disabled only at the last index. PS_LeftFunc turns it back on.
 			Next.interactable = false;

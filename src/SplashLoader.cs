@@ -30,7 +30,7 @@ public class SplashLoader : MonoBehaviour
         {
             // Progress 0.45 shows as "45"; the fraction is truncated, not rounded.
             percText.text = ((int)(asyncLoad.progress * 100)).ToString();
-            Bar.fillAmount = asyncLoad.progress / 1;
+            Bar.fillAmount = asyncLoad.progress;
             yield return null;
         }
     }

@@ -34,7 +34,7 @@ public class SplashLoader3 : MonoBehaviour
         while (!asyncLoad.isDone)
         {
             percText.text = ((int)(asyncLoad.progress * 100)).ToString();
-            Bar.fillAmount = asyncLoad.progress / 1;
+            Bar.fillAmount = asyncLoad.progress;
             yield return null;
         }
     }
