@@ -36,7 +36,7 @@ public class Playerselcetion : MonoBehaviour {
 	/// Lerp factor per frame: each LateUpdate covers 30% of the remaining distance, so 10 units
 	/// away becomes 7, then 4.9, and the speed depends on frame rate.
 	/// </summary>
-	private float s_S = 0.3f; 
+	private float smoothFactor = 0.3f; 
 	/// <summary>
 	/// Holds the view 6.5 units back along z from the chosen cube.
 	/// </summary>
@@ -134,7 +134,7 @@ public class Playerselcetion : MonoBehaviour {
 
 			var TargetPos1 = Cube1.transform.position + offset;
 			if (smooth) {
-				transform.position = Vector3.Lerp (transform.position, TargetPos1, s_S);
+				transform.position = Vector3.Lerp (transform.position, TargetPos1, smoothFactor);
 			} else {
 				transform.position = TargetPos1;
 
@@ -165,7 +165,7 @@ public class Playerselcetion : MonoBehaviour {
 
 			var TargetPos2 = Cube2.transform.position + offset;
 			if (smooth) {
-				transform.position = Vector3.Lerp (transform.position, TargetPos2, s_S);
+				transform.position = Vector3.Lerp (transform.position, TargetPos2, smoothFactor);
 			} else {
 				transform.position = TargetPos2;
 
@@ -195,7 +195,7 @@ public class Playerselcetion : MonoBehaviour {
 
 			var TargetPos3 = Cube3.transform.position + offset;
 			if (smooth) {
-				transform.position = Vector3.Lerp (transform.position, TargetPos3, s_S);
+				transform.position = Vector3.Lerp (transform.position, TargetPos3, smoothFactor);
 			} else {
 				transform.position = TargetPos3;
 
@@ -227,7 +227,7 @@ public class Playerselcetion : MonoBehaviour {
 
 			var TargetPos4 = Cube4.transform.position + offset;
 			if (smooth) {
-				transform.position = Vector3.Lerp (transform.position, TargetPos4, s_S);
+				transform.position = Vector3.Lerp (transform.position, TargetPos4, smoothFactor);
 			} else {
 				transform.position = TargetPos4;
 
