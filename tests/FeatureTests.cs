@@ -3,8 +3,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One short test for each job in shared/jobs.md, in its order.</summary>
-public class JobTests : GameTest
+/// <summary>One short test for each thing the game offers a player.</summary>
+public class FeatureTests : GameTest
 {
 	[Fact]
 	public void FirstStartSeedsProgressPlaysMusicAndOpensTheMainMenu ()
